@@ -1,0 +1,8 @@
+namespace TELTATRO.CommonInterfacesKit
+{
+	public enum SpellingError
+	{
+		NoError,
+		Misspelled
+	}
+}

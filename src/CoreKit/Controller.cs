@@ -1,0 +1,6 @@
+namespace TELTATRO.CoreKit
+{
+	public class Controller
+	{
+	}
+}
