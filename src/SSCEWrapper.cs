@@ -139,15 +139,17 @@ namespace TELTATRO.SpellCheckSSCEKit
 
 			UrlList files = XmlLanguageManager.Shared.GetDictionaries(lang);
 
-			// It becomes true as soon as one dictionary path is passed to SSCE_OpenLex, whatever
-			// that call returns; with no dictionaries it stays false.
+			// It becomes true as soon as SSCE_OpenLex opens one dictionary; with none opened, or
+			// no session, it stays false.
 			CanSpellCheck = false;
 			foreach (Url u in files)
 			{
 				string path = u.ToFileSystemPath();
 
-				SSCE_OpenLex(mSessionID, path, 0);
-				CanSpellCheck = true;
+				if (SSCE_OpenLex(mSessionID, path, 0) >= 0)
+				{
+					CanSpellCheck = true;
+				}
 			}
 		}
 

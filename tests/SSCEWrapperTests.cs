@@ -35,9 +35,10 @@ namespace TELTATRO.SpellCheckSSCEKit.Tests
 		}
 
 		[Fact]
-		public void UnlistedLanguageLeavesCanSpellCheckFalse()
+		public void NoUsableDictionaryLeavesCanSpellCheckFalse()
 		{
 			Assert.False(Engine("xx").CanSpellCheck);
+			Assert.False(Engine("gone").CanSpellCheck);
 		}
 	}
 }
