@@ -85,7 +85,7 @@ namespace TELTATRO.SpellCheckSSCEKit
 			byte[] suggestions = new byte[2046];
 
 			SSCE_Suggest(mSessionID, word,
-				depth, suggestions, 2046, new short[nSugg], nSugg);
+				depth, suggestions, suggestions.Length, new short[nSugg], nSugg);
 
 			// each suggestion is delimited by a '\0' character
 			String sugg = Encoding.GetEncoding("Latin1").GetString(suggestions);
